@@ -53,8 +53,9 @@ namespace OPC_Conector_Sample
             { 
                 string[] servers;
                 servers = OPC_UA_API.OPC_UA.GetUAServers("localhost"); 
-                // The combo box is not cleared, so each click appends the servers again. Its Text
+                // The combo box is cleared first, so each click lists every server once. Its Text
                 // ends up as the last server returned.
+                com_UA_server_list.Items.Clear();
                 foreach (string FP1 in servers)
                 {
                     com_UA_server_list.Items.Add(FP1);
@@ -259,7 +260,7 @@ namespace OPC_Conector_Sample
 
                 OPC_UA_API.OPC_UA.OPCItemList rList = new OPC_UA_API.OPC_UA.OPCItemList();
                 OPC_UA_API.OPC_UA.OPCItem rItem = new OPC_UA_API.OPC_UA.OPCItem();
-                rItem.ItemID = "Merker0";
+                rItem.ItemID = "OPC1";
                 rList.Add(rItem);
                 // false ends the subscription for the listed items.
                 MY_OPC_UA.IsSubscribed(rList, false);
