@@ -161,12 +161,15 @@ namespace OPC_Connector_UA
 
             public void Connect(string serverUrl, string name)
             {
-                string file = ServerFiles().FirstOrDefault(path => ServerFile.Read(path).Url == serverUrl);
-                if (file == null)
+                var found = ServerFiles()
+                    .Select(path => new { File = path, Server = ServerFile.Read(path) })
+                    .FirstOrDefault(candidate => candidate.Server.Url == serverUrl);
+                if (found == null)
                 {
                     throw new ArgumentException("No OPC UA server answers at '" + serverUrl + "'.");
                 }
-                ServerFile server = ServerFile.Read(file);
+                string file = found.File;
+                ServerFile server = found.Server;
                 lock (this)
                 {
                     EndSession();
