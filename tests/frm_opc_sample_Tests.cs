@@ -23,6 +23,15 @@ namespace OPC_Conector_Sample.Tests
         readonly string shippedText = File.ReadAllText(ShippedServer);
         readonly frm_opc_sample form = new frm_opc_sample();
 
+        /// <summary>
+        /// A form made on the runner's thread would leave WinForms' synchronization context there, and the
+        /// runner's own continuations would then wait in a message queue that nobody pumps after the test.
+        /// </summary>
+        static frm_opc_sample_Tests()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+
         public frm_opc_sample_Tests()
         {
             form.Show();
