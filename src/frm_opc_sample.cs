@@ -39,6 +39,11 @@ namespace OPC_Conector_Sample
             {
                 components.Dispose();
             }
+            // A form closed while connected ends its session, so no more events come to it.
+            if (disposing && MY_OPC_UA != null && MY_OPC_UA.IsConnected)
+            {
+                MY_OPC_UA.Disconnect();
+            }
             base.Dispose(disposing);
         }
         #endregion
@@ -78,7 +83,11 @@ namespace OPC_Conector_Sample
                 MY_OPC_UA.Connect(com_UA_server_list.Text, tbUAOPCName.Text);
 
                 // The handlers are attached after Connect, so they are only attached once Connect
-                // has returned without an exception.
+                // has returned without an exception. Those of an earlier Connect are taken off
+                // first, so each event is handled once.
+                MY_OPC_UA.DataChanged -= new OPC_UA_API.Event_DataChange(MY_OPC_UA_EV_DataCallback);
+                MY_OPC_UA.AEEvent -= new OPC_UA_API.Event_AEEvent(MY_OPC_UA_EV_AEEvent);
+                MY_OPC_UA.ServerClosed -= new OPC_UA_API.Event_ServerClosed(MY_OPC_UA_ServerClosed);
                 MY_OPC_UA.DataChanged += new OPC_UA_API.Event_DataChange(MY_OPC_UA_EV_DataCallback);
                 MY_OPC_UA.AEEvent += new OPC_UA_API.Event_AEEvent(MY_OPC_UA_EV_AEEvent);
                
@@ -159,25 +168,31 @@ namespace OPC_Conector_Sample
         }
 
         /// <summary>
-        /// Browses again below the selected node's Tree and adds its direct children, with their
-        /// NodeIDs, under the selected TreeNode.
+        /// Browses again below the selected node's Tree and puts its direct children, with their
+        /// NodeIDs, under the selected TreeNode in place of the children it had.
         /// </summary>
         private void tv_ua_browsing_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            OPC_UA_API.OPC_UA.Tree node = (OPC_UA_API.OPC_UA.Tree)e.Node.Tag;
-            MY_OPC_UA.BrowseOPCItemIDs("*", ref node);
-            if (node != null)
+            try
             {
-                for (int i = 0; i < node.Childs.Count; i++)
+                OPC_UA_API.OPC_UA.Tree node = (OPC_UA_API.OPC_UA.Tree)e.Node.Tag;
+                MY_OPC_UA.BrowseOPCItemIDs("*", ref node);
+                if (node != null)
                 {
-                    TreeNode rootNode = e.Node.Nodes.Add(node.Childs[i].Caption + "(" + node.Childs[i].NodeID + ")");
-                    rootNode.Tag = node.Childs[i];
+                    e.Node.Nodes.Clear();
+                    for (int i = 0; i < node.Childs.Count; i++)
+                    {
+                        TreeNode rootNode = e.Node.Nodes.Add(node.Childs[i].Caption + "(" + node.Childs[i].NodeID + ")");
+                        rootNode.Tag = node.Childs[i];
+                    }
+                }
+                else
+                {
+                    li_ua_result.Items.Add("No Items found");
                 }
             }
-            else
-            {
-                li_ua_result.Items.Add("No Items found");
-            }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message); }
         }
 
 
@@ -384,17 +399,20 @@ namespace OPC_Conector_Sample
         private void bt_Event_Command_Click(object sender, EventArgs e)
         {
             // Adds the comment "Test" to the condition whose handle is stored in the first
-            // selected row's Tag.
+            // selected row's Tag. With no row selected, this and the other alarm buttons do nothing.
+            if (this.ConditionsLV.SelectedItems.Count == 0) return;
             MY_OPC_UA.CallMethod(OPC_UA_API.OPC_UA.AE_call.AddComment, this.ConditionsLV.SelectedItems[0].Tag, "Test");
         }
 
         private void bt_Acknowledge_Click(object sender, EventArgs e)
         {
+            if (this.ConditionsLV.SelectedItems.Count == 0) return;
             MY_OPC_UA.CallMethod(OPC_UA_API.OPC_UA.AE_call.Acknowledge, this.ConditionsLV.SelectedItems[0].Tag, "Acknowledge");
         }
 
         private void bt_Confirm_Click(object sender, EventArgs e)
         {
+            if (this.ConditionsLV.SelectedItems.Count == 0) return;
             MY_OPC_UA.CallMethod(OPC_UA_API.OPC_UA.AE_call.Confirm, this.ConditionsLV.SelectedItems[0].Tag, "Confirm");
         }
 
@@ -402,11 +420,13 @@ namespace OPC_Conector_Sample
         {
             // Disable and Enable pass null as the text argument; only the condition handle is
             // used.
+            if (this.ConditionsLV.SelectedItems.Count == 0) return;
             MY_OPC_UA.CallMethod(OPC_UA_API.OPC_UA.AE_call.Disable, this.ConditionsLV.SelectedItems[0].Tag,null);
         }
 
         private void bt_enebeld_Click(object sender, EventArgs e)
         {
+            if (this.ConditionsLV.SelectedItems.Count == 0) return;
             MY_OPC_UA.CallMethod(OPC_UA_API.OPC_UA.AE_call.Enable, this.ConditionsLV.SelectedItems[0].Tag, null);
         }
 

@@ -193,7 +193,7 @@ namespace OPC_Conector_Sample.Tests
         #region Data access
 
         [Fact]
-        public void ItemsBrows_FillsTheTree_AndSelectingAnItemFindsNothingBelowIt()
+        public void ItemsBrows_FillsTheTree_AndSelectingANodeListsItsChildrenOnce()
         {
             Connect();
 
@@ -206,9 +206,17 @@ namespace OPC_Conector_Sample.Tests
             Assert.Equal("OPCWatchdog", root.Nodes[2].Nodes[0].Text);
             Assert.Same(Find<TabPage>("tabPage6"), Find<TabControl>("tabControl2").SelectedTab);
 
+            tree.SelectedNode = root.Nodes[2];
             tree.SelectedNode = root.Nodes[0];
+            tree.SelectedNode = root.Nodes[2];
 
+            Assert.Equal(new[] { "OPCWatchdog(intern/OPCWatchdog)" }, root.Nodes[2].Nodes.Cast<TreeNode>().Select(node => node.Text));
             Assert.Equal(new[] { "No Items found" }, Results());
+
+            Click("bt_UA_disconect");
+            Func<string> message = CloseNextMessageBox();
+            tree.SelectedNode = root.Nodes[1];
+            Assert.Equal("Not connected to an OPC UA server.", message());
         }
 
         [Fact]
@@ -308,6 +316,11 @@ namespace OPC_Conector_Sample.Tests
         {
             ListView rows = SubscribeAlarms();
             ListViewItem tank = rows.Items[0];
+            foreach (string button in new[] { "bt_Event_Command", "bt_Acknowledge", "bt_Confirm", "bt_disiabel", "bt_enebeld" })
+            {
+                Click(button);
+            }
+            Assert.Equal("Enabled, Unacknowledged, Unconfirmed", tank.SubItems[6].Text);
             tank.Selected = true;
 
             Click("bt_Event_Command");
