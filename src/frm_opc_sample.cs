@@ -61,10 +61,10 @@ namespace OPC_Conector_Sample
                 // The combo box is cleared first, so each click lists every server once. Its Text
                 // ends up as the last server returned.
                 com_UA_server_list.Items.Clear();
-                foreach (string FP1 in servers)
+                foreach (string server in servers)
                 {
-                    com_UA_server_list.Items.Add(FP1);
-                    com_UA_server_list.Text = FP1;
+                    com_UA_server_list.Items.Add(server);
+                    com_UA_server_list.Text = server;
                 }
             }
             catch (Exception ex)
