@@ -285,7 +285,7 @@ namespace OPC_Conector_Sample
         }
 
 
-        private void MY_OPC_UA_EV_DataCallback(object sender, OPC_UA_API.OPC_UA.OPCItem ITEMS)
+        private void MY_OPC_UA_EV_DataCallback(object sender, OPC_UA_API.OPC_UA.OPCItem item)
         {
             // Events can arrive on a thread other than the UI thread. BeginInvoke re-queues this
             // same handler on the UI thread and returns without waiting, so the list is touched
@@ -295,20 +295,20 @@ namespace OPC_Conector_Sample
                 OPC_UA_API.Event_DataChange evDataCallba = new OPC_UA_API.Event_DataChange(MY_OPC_UA_EV_DataCallback);
                 Object[] pArgs = new Object[2];
                 pArgs[0] = sender;
-                pArgs[1] = ITEMS;
+                pArgs[1] = item;
                 BeginInvoke(evDataCallba, pArgs);
             }
             else
             {
                 // A data change can carry no value; the word "null" is shown instead of calling
                 // ToString on it.
-                if (ITEMS.DataValue != null)
+                if (item.DataValue != null)
                 {
-                    li_ua_result.Items.Add(ITEMS.ItemID + " - " + ITEMS.Timestamp + " - " + ITEMS.Quality + " - " + ITEMS.DataValue.ToString());
+                    li_ua_result.Items.Add(item.ItemID + " - " + item.Timestamp + " - " + item.Quality + " - " + item.DataValue.ToString());
                 }
                 else
                 {
-                    li_ua_result.Items.Add(ITEMS.ItemID + " - " + ITEMS.Timestamp + " - " + ITEMS.Quality + " - " + "null");
+                    li_ua_result.Items.Add(item.ItemID + " - " + item.Timestamp + " - " + item.Quality + " - " + "null");
                 }
             }
         }

@@ -19,7 +19,7 @@ namespace OPC_Connector_UA
 {
     public static class OPC_UA_API
     {
-        public delegate void Event_DataChange(object sender, OPC_UA.OPCItem ITEMS);
+        public delegate void Event_DataChange(object sender, OPC_UA.OPCItem item);
         public delegate void Event_AEEvent(OPC_UA.AEEvent_Type condition);
         public delegate void Event_ServerClosed(object sender, EventArgs e);
 
