@@ -292,11 +292,11 @@ namespace OPC_Conector_Sample
             // only on the UI thread.
             if (InvokeRequired == true)
             {
-                OPC_UA_API.Event_DataChange evDataCallba = new OPC_UA_API.Event_DataChange(MY_OPC_UA_EV_DataCallback);
+                OPC_UA_API.Event_DataChange evDataCallback = new OPC_UA_API.Event_DataChange(MY_OPC_UA_EV_DataCallback);
                 Object[] pArgs = new Object[2];
                 pArgs[0] = sender;
                 pArgs[1] = item;
-                BeginInvoke(evDataCallba, pArgs);
+                BeginInvoke(evDataCallback, pArgs);
             }
             else
             {
@@ -344,10 +344,10 @@ namespace OPC_Conector_Sample
             // before any ListView access.
             if (InvokeRequired == true)
             {
-                OPC_UA_API.Event_AEEvent evDataCallba = new OPC_UA_API.Event_AEEvent(MY_OPC_UA_EV_AEEvent);
+                OPC_UA_API.Event_AEEvent evAEEvent = new OPC_UA_API.Event_AEEvent(MY_OPC_UA_EV_AEEvent);
                 Object[] pArgs = new Object[1];
                 pArgs[0] = condition;
-                BeginInvoke(evDataCallba, pArgs);
+                BeginInvoke(evAEEvent, pArgs);
             }
             else
             {
