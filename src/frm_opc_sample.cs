@@ -130,9 +130,9 @@ namespace OPC_Conector_Sample
                     TreeNode entrie = tv_ua_browsing.Nodes.Add(list.Caption);
                     for (int i = 0; i < list.Childs.Count; i++)
                     {
-                        TreeNode rootNode = entrie.Nodes.Add(list.Childs[i].Caption + "(" + list.Childs[i].NodeID + ")");
-                        rootNode.Tag = list.Childs[i];
-                        UA_BrowseChilds(rootNode);
+                        TreeNode childNode = entrie.Nodes.Add(list.Childs[i].Caption + "(" + list.Childs[i].NodeID + ")");
+                        childNode.Tag = list.Childs[i];
+                        UA_BrowseChilds(childNode);
 
                     }
                     tabControl2.SelectedTab = tabPage6;
@@ -161,9 +161,9 @@ namespace OPC_Conector_Sample
             OPC_UA_API.OPC_UA.Tree node = (OPC_UA_API.OPC_UA.Tree)tnParent.Tag;
             for (int i = 0; i < node.Childs.Count; i++)
             {
-                TreeNode rootNode = tnParent.Nodes.Add(node.Childs[i].Caption);
-                rootNode.Tag = node.Childs[i];
-                UA_BrowseChilds(rootNode);
+                TreeNode childNode = tnParent.Nodes.Add(node.Childs[i].Caption);
+                childNode.Tag = node.Childs[i];
+                UA_BrowseChilds(childNode);
             }
         }
 
@@ -182,8 +182,8 @@ namespace OPC_Conector_Sample
                     e.Node.Nodes.Clear();
                     for (int i = 0; i < node.Childs.Count; i++)
                     {
-                        TreeNode rootNode = e.Node.Nodes.Add(node.Childs[i].Caption + "(" + node.Childs[i].NodeID + ")");
-                        rootNode.Tag = node.Childs[i];
+                        TreeNode childNode = e.Node.Nodes.Add(node.Childs[i].Caption + "(" + node.Childs[i].NodeID + ")");
+                        childNode.Tag = node.Childs[i];
                     }
                 }
                 else
