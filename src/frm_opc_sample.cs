@@ -222,8 +222,7 @@ namespace OPC_Conector_Sample
                     }
                     else
                     {
-                        DateTime actDate = DateTime.Now;
-                        li_ua_result.Items.Add(Convert.ToString(actDate) + " Error Read Item " + rList[i].ItemID + " - " + rList[i].Quality);
+                        li_ua_result.Items.Add(Convert.ToString(DateTime.Now) + " Error Read Item " + rList[i].ItemID + " - " + rList[i].Quality);
                     }
 
                 }
